@@ -33,8 +33,8 @@ public class Currently
     public int time;
     public string summary;
     public string icon;
-    public int precipIntensity;
-    public int precipProbability;
+    public float precipIntensity;
+    public float precipProbability;
     public string precipType;
     public float temperature;
     public float apparentTemperature;

@@ -1,0 +1,1 @@
+public enum day { day, night }
