@@ -23,13 +23,16 @@ static class App
         return server;
     }
 
-    // what the screen shows of each active object whose path ends with path
+    // what the screen shows of each active object whose path ends with path, texts without their quotes
     public static List<string> Shown(string path)
     {
         List<string> shown = new List<string>();
         foreach (string line in Host.Screen().Split('\n'))
-            if (line.StartsWith(path + ":") || line.Contains("/" + path + ":"))
-                shown.Add(line.Substring(line.IndexOf(path + ":") + path.Length + 1).Trim());
+        {
+            int end = line.IndexOf(':');
+            if (end >= 0 && line.Substring(0, end).EndsWith(path))
+                shown.Add(line.Substring(end + 1).Trim().Trim('"'));
+        }
         return shown;
     }
 }

@@ -25,6 +25,6 @@ public class LoadTests
         Scene.Show();
         Assert.False(Scene.m_DarkskySetJson.lecture);
         Assert.Null(Scene.m_DarkskySetJson.m_MeteoData);
-        Assert.Equal(new[] { "\"\"" }, App.Shown("timezone"));
+        Assert.Equal(new[] { "" }, App.Shown("timezone"));
     }
 }

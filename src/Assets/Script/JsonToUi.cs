@@ -120,6 +120,7 @@ public class Datum
     public float apparentTemperatureMax;
     public int apparentTemperatureMaxTime;
     public float precipAccumulation;
+    public float temperature;
 }
 public class JsonToUi : MonoBehaviour
 {
@@ -244,7 +245,7 @@ public class JsonToUi : MonoBehaviour
             a.transform.SetParent(GameObject.Find("hourly").transform.Find("List").transform.Find("HourlyData").transform);
             a.transform.Find("Heure").GetComponent<Text>().text = m_DarkskySetJson.ConvertFromUnixTimestamp(hourly.time).ToString("HH:mm") + "";
             a.transform.Find("Icon").GetComponent<Image>().sprite = Resources.Load<Sprite>("weather-icons/" + hourly.icon);
-            a.transform.Find("temperature").GetComponent<Text>().text = Math.Round(FahrenheitToCelsius(hourly.temperatureMin), 0) + " °";
+            a.transform.Find("temperature").GetComponent<Text>().text = Math.Round(FahrenheitToCelsius(hourly.temperature), 0) + " °";
             a.transform.localScale = new Vector3(1, 1, 1);
         }
     }
@@ -261,7 +262,7 @@ public class JsonToUi : MonoBehaviour
             AddPrefabDetails("date", m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.currently.time).ToString("dd/MM/yyyy")+"");
             AddPrefabDetails("hour", m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.currently.time).ToString("HH:mm") + "");
             AddPrefabDetails("pressure", Math.Round(m_DarkskySetJson.m_MeteoData.currently.pressure, 0) + " pa");
-            AddPrefabDetails("humidity", Math.Round(m_DarkskySetJson.m_MeteoData.currently.humidity) + " %");
+            AddPrefabDetails("humidity", Math.Round(m_DarkskySetJson.m_MeteoData.currently.humidity * 100) + " %");
             AddPrefabDetails("precipIntensity", Math.Round(ConvertInchesToMillimeters(m_DarkskySetJson.m_MeteoData.currently.precipIntensity)) + " mm/h");
             AddPrefabDetails("visibility", ConvertionMphKmh(m_DarkskySetJson.m_MeteoData.currently.visibility) + " km");
             AddPrefabDetailsWind(Math.Round(ConvertionMphKmh(m_DarkskySetJson.m_MeteoData.currently.windSpeed)) + " m/sec", Math.Round(ConvertionMphKmh(m_DarkskySetJson.m_MeteoData.currently.windGust)) + " m/sec");
@@ -274,7 +275,7 @@ public class JsonToUi : MonoBehaviour
             AddPrefabDetails("date", m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.currently.time).ToString("yyyy/MM/dd")+"");
             AddPrefabDetails("hour", m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.currently.time).ToString("HH:mm") + "");
             AddPrefabDetails("pressure", Math.Round(m_DarkskySetJson.m_MeteoData.currently.pressure, 0) + " mb");
-            AddPrefabDetails("humidity", Math.Round(m_DarkskySetJson.m_MeteoData.currently.humidity) + " %");
+            AddPrefabDetails("humidity", Math.Round(m_DarkskySetJson.m_MeteoData.currently.humidity * 100) + " %");
             AddPrefabDetails("precipIntensity", Math.Round(ConvertInchesToMillimeters(m_DarkskySetJson.m_MeteoData.currently.precipIntensity)) + " i/h");
             AddPrefabDetails("visibility", ConvertionMphKmh(m_DarkskySetJson.m_MeteoData.currently.visibility) + " mp");
             AddPrefabDetailsWind(Math.Round(ConvertionMphKmh(m_DarkskySetJson.m_MeteoData.currently.windSpeed)) + " mp/h", Math.Round(ConvertionMphKmh(m_DarkskySetJson.m_MeteoData.currently.windGust)) + " mp/h");
@@ -513,6 +514,7 @@ public class JsonToUi : MonoBehaviour
                 {
                     m_fog.SetActive(false);
                 }
+                break;
             }
         }
     }
