@@ -66,7 +66,7 @@ public class ForecastTests
         Assert.Equal(new[] { "54 °", "46 °", "43 °" }, App.Shown("temperatureMax"));
     }
 
-    // sunrise and sunset of today at the place: the present hour is day, an hour before is night
+    // sunrise and sunset of today at the place (offset 1 hour): the present hour is day, an hour before is night
     [Theory]
     [InlineData("thunderstorm", 0)]
     [InlineData("fog", -1)]
