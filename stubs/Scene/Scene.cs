@@ -10,7 +10,6 @@ public static class Scene
 {
     public static MenuUi m_MenuUi;
     public static DarkskySetJson m_DarkskySetJson;
-    public static JsonToUi m_JsonToUi;
 
     public static void Load(string url)
     {
@@ -51,11 +50,11 @@ public static class Scene
         Add<AudioSource>("Ambiance", canvas);
 
         GameObject currently = Add<Image>("currently", canvas).gameObject;
-        m_JsonToUi = currently.AddComponent<JsonToUi>();
-        m_JsonToUi.m_DarkskySetJson = m_DarkskySetJson;
-        m_JsonToUi.timezone = Add<Text>("timezone", currently);
-        m_JsonToUi.summary = Add<Text>("summary", currently);
-        m_JsonToUi.icon = Add<Image>("icon", currently);
+        JsonToUi jsonToUi = currently.AddComponent<JsonToUi>();
+        jsonToUi.m_DarkskySetJson = m_DarkskySetJson;
+        jsonToUi.timezone = Add<Text>("timezone", currently);
+        jsonToUi.summary = Add<Text>("summary", currently);
+        jsonToUi.icon = Add<Image>("icon", currently);
         Add("details", currently);
 
         GameObject hourly = Add("hourly", canvas);
