@@ -62,20 +62,20 @@ public class ForecastTests
         Assert.Equal(new[] { "Rain today, clearing by Sunday." }, App.Shown("DailySummary"));
         Assert.Equal(new[] { "Vendredi", "samedi", "dimanche" }, App.Shown("(Clone)/Date"));
         Assert.StartsWith("clear-day ", App.Shown("DailyUI 1(Clone)/Icon")[2]);
-        Assert.Equal(new[] { "39 °", "36 °", "32 °" }, App.Shown("temperatureMin"));
+        Assert.Equal(new[] { "41 °", "39 °", "36 °" }, App.Shown("temperatureMin"));
         Assert.Equal(new[] { "54 °", "46 °", "43 °" }, App.Shown("temperatureMax"));
     }
 
-    // sunrise and sunset of today at the place (offset 1 hour): the present hour is day, an hour before is night
+    // sunrise and sunset of today at the time of the forecast: day; both an hour after it: night
     [Theory]
     [InlineData("thunderstorm", 0)]
     [InlineData("fog", -1)]
     [InlineData("rain", 0)]
     [InlineData("snow", -1)]
-    public void Sky_follows_the_clock_today_and_the_icon(string icon, int hours)
+    public void Sky_follows_the_time_of_the_forecast_and_the_icon(string icon, int hours)
     {
         JsonNode forecast = App.Forecast();
-        int time = (int)(DateTime.Now.AddHours(hours) - new DateTime(1970, 1, 1)).TotalSeconds - 3600;
+        int time = 1609502400 - 3600 * hours;
         forecast["daily"]["data"][0]["sunriseTime"] = time;
         forecast["daily"]["data"][0]["sunsetTime"] = time;
         forecast["currently"]["icon"] = icon;

@@ -228,7 +228,7 @@ public class JsonToUi : MonoBehaviour
             a.transform.SetParent(GameObject.Find("daily").transform.Find("List").transform.Find("DailyData").transform);
             a.transform.Find("Date").GetComponent<Text>().text = convertionLang(m_DarkskySetJson.ConvertFromUnixTimestamp(daily.time).ToString("dddd")) + "";
             a.transform.Find("Icon").GetComponent<Image>().sprite = Resources.Load<Sprite>("weather-icons/" + daily.icon);
-            a.transform.Find("temperatureMin").GetComponent<Text>().text = Math.Round(daily.temperatureLow, 0) + " °";
+            a.transform.Find("temperatureMin").GetComponent<Text>().text = Math.Round(daily.temperatureMin, 0) + " °";
             a.transform.Find("temperatureMax").GetComponent<Text>().text = Math.Round(daily.temperatureMax, 0) + " °";
             a.transform.localScale = new Vector3(1, 1, 1);
         }
@@ -448,9 +448,9 @@ public class JsonToUi : MonoBehaviour
             if (m_DarkskySetJson.m_MeteoData.daily.data[j].time > m_DarkskySetJson.m_MeteoData.currently.time)
             {
                 l = j-1;
-                if (int.Parse(m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.daily.data[l].sunriseTime).ToString("HH")) <= DateTime.Now.Hour )
+                if (m_DarkskySetJson.m_MeteoData.daily.data[l].sunriseTime <= m_DarkskySetJson.m_MeteoData.currently.time )
                 {
-                    if (int.Parse(m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.daily.data[l].sunsetTime).ToString("HH")) >= DateTime.Now.Hour)
+                    if (m_DarkskySetJson.m_MeteoData.daily.data[l].sunsetTime >= m_DarkskySetJson.m_MeteoData.currently.time)
                     {
                         m_Day = day.day;
                         m_sun.SetActive(true);
