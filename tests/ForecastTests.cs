@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Text.Json.Nodes;
 using Xunit;
@@ -75,7 +74,7 @@ public class ForecastTests
     public void Sky_follows_the_time_of_the_forecast_and_the_icon(string icon, int hours)
     {
         JsonNode forecast = App.Forecast();
-        int time = 1609502400 - 3600 * hours;
+        int time = (int)forecast["currently"]["time"] - 3600 * hours;
         forecast["daily"]["data"][0]["sunriseTime"] = time;
         forecast["daily"]["data"][0]["sunsetTime"] = time;
         forecast["currently"]["icon"] = icon;
