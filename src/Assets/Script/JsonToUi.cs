@@ -464,7 +464,7 @@ public class JsonToUi : MonoBehaviour
                     else
                     {
                         m_sun.SetActive(false);
-                        m_moon.GetComponent<Image>().sprite = Resources.Load<Sprite>("Moon/"+(float)Math.Round(m_DarkskySetJson.m_MeteoData.daily.data[l].moonPhase,1) );
+                        m_moon.GetComponent<Image>().sprite = Resources.Load<Sprite>("Moon/"+Math.Round(m_DarkskySetJson.m_MeteoData.daily.data[l].moonPhase,1) );
                         m_moon.SetActive(true);
                         m_ciel.SetActive(true);
                         GameObject.Find("currently").GetComponent<Image>().color = new Color32(0, 0, 0, 255);
@@ -475,7 +475,7 @@ public class JsonToUi : MonoBehaviour
                 }else
 				{
                     m_sun.SetActive(false);
-                    m_moon.GetComponent<Image>().sprite = Resources.Load<Sprite>("Moon/" + (float)Math.Round(m_DarkskySetJson.m_MeteoData.daily.data[l].moonPhase, 1));
+                    m_moon.GetComponent<Image>().sprite = Resources.Load<Sprite>("Moon/" + Math.Round(m_DarkskySetJson.m_MeteoData.daily.data[l].moonPhase, 1));
                     m_moon.SetActive(true);
                     m_ciel.SetActive(true);
                     GameObject.Find("currently").GetComponent<Image>().color = new Color32(0, 0, 0, 255);
