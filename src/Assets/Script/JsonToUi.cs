@@ -226,7 +226,7 @@ public class JsonToUi : MonoBehaviour
         {
             GameObject a = Instantiate(Resources.Load<GameObject>("Prebab/PrefabDailyUI 1"), Vector3.zero, Quaternion.identity);
             a.transform.SetParent(GameObject.Find("daily").transform.Find("List").transform.Find("DailyData").transform);
-            a.transform.Find("Date").GetComponent<Text>().text = convertionLang(m_DarkskySetJson.ConvertFromUnixTimestamp(daily.time).ToString("dddd")) + "";
+            a.transform.Find("Date").GetComponent<Text>().text = convertionLang(m_DarkskySetJson.ConvertFromUnixTimestamp(daily.time).ToString("dddd"));
             a.transform.Find("Icon").GetComponent<Image>().sprite = Resources.Load<Sprite>("weather-icons/" + daily.icon);
             a.transform.Find("temperatureMin").GetComponent<Text>().text = Math.Round(daily.temperatureMin, 0) + " °";
             a.transform.Find("temperatureMax").GetComponent<Text>().text = Math.Round(daily.temperatureMax, 0) + " °";
@@ -243,7 +243,7 @@ public class JsonToUi : MonoBehaviour
         {
             GameObject a = Instantiate(Resources.Load<GameObject>("Prebab/PrefabHourlyUI"), Vector3.zero, Quaternion.identity);
             a.transform.SetParent(GameObject.Find("hourly").transform.Find("List").transform.Find("HourlyData").transform);
-            a.transform.Find("Heure").GetComponent<Text>().text = m_DarkskySetJson.ConvertFromUnixTimestamp(hourly.time).ToString("HH:mm") + "";
+            a.transform.Find("Heure").GetComponent<Text>().text = m_DarkskySetJson.ConvertFromUnixTimestamp(hourly.time).ToString("HH:mm");
             a.transform.Find("Icon").GetComponent<Image>().sprite = Resources.Load<Sprite>("weather-icons/" + hourly.icon);
             a.transform.Find("temperature").GetComponent<Text>().text = Math.Round(FahrenheitToCelsius(hourly.temperature), 0) + " °";
             a.transform.localScale = new Vector3(1, 1, 1);
@@ -259,8 +259,8 @@ public class JsonToUi : MonoBehaviour
         ImageAnimation(m_DarkskySetJson.m_MeteoData.currently.icon);
         if (m_DarkskySetJson.m_MenuUi.Units == "si")
 		{
-            AddPrefabDetails("date", m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.currently.time).ToString("dd/MM/yyyy")+"");
-            AddPrefabDetails("hour", m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.currently.time).ToString("HH:mm") + "");
+            AddPrefabDetails("date", m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.currently.time).ToString("dd/MM/yyyy"));
+            AddPrefabDetails("hour", m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.currently.time).ToString("HH:mm"));
             AddPrefabDetails("pressure", Math.Round(m_DarkskySetJson.m_MeteoData.currently.pressure, 0) + " pa");
             AddPrefabDetails("humidity", Math.Round(m_DarkskySetJson.m_MeteoData.currently.humidity * 100) + " %");
             AddPrefabDetails("precipIntensity", Math.Round(ConvertInchesToMillimeters(m_DarkskySetJson.m_MeteoData.currently.precipIntensity)) + " mm/h");
@@ -272,8 +272,8 @@ public class JsonToUi : MonoBehaviour
         }
         else
         {
-            AddPrefabDetails("date", m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.currently.time).ToString("yyyy/MM/dd")+"");
-            AddPrefabDetails("hour", m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.currently.time).ToString("HH:mm") + "");
+            AddPrefabDetails("date", m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.currently.time).ToString("yyyy/MM/dd"));
+            AddPrefabDetails("hour", m_DarkskySetJson.ConvertFromUnixTimestamp(m_DarkskySetJson.m_MeteoData.currently.time).ToString("HH:mm"));
             AddPrefabDetails("pressure", Math.Round(m_DarkskySetJson.m_MeteoData.currently.pressure, 0) + " mb");
             AddPrefabDetails("humidity", Math.Round(m_DarkskySetJson.m_MeteoData.currently.humidity * 100) + " %");
             AddPrefabDetails("precipIntensity", Math.Round(ConvertInchesToMillimeters(m_DarkskySetJson.m_MeteoData.currently.precipIntensity)) + " i/h");

@@ -65,7 +65,7 @@ public class MenuUi : MonoBehaviour
         set
         {
             lang = value;
-            PlayerPrefs.SetString("Lang", lang.ToString() );
+            PlayerPrefs.SetString("Lang", lang);
         }
     }
 
