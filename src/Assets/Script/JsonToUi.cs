@@ -485,8 +485,7 @@ public class JsonToUi : MonoBehaviour
                 }
 
                 Color color = GameObject.Find("cloud1").GetComponent<Image>().color;
-                float x = m_DarkskySetJson.m_MeteoData.daily.data[l].cloudCover;
-                color = new Color(color.r, color.g, color.b, x);
+                color = new Color(color.r, color.g, color.b, m_DarkskySetJson.m_MeteoData.daily.data[l].cloudCover);
                 GameObject.Find("cloud1").GetComponent<Image>().color = color;
                 GameObject.Find("cloud2").GetComponent<Image>().color = color;
                 GameObject.Find("cloud3").GetComponent<Image>().color = color;
