@@ -105,8 +105,7 @@ public class MenuUi : MonoBehaviour
     {
         if (PlayerPrefs.HasKey("Mute"))
         {
-            int muteTemp = PlayerPrefs.GetInt("Mute");
-            if (muteTemp == 1)
+            if (PlayerPrefs.GetInt("Mute") == 1)
             {
                 mute = true;
                 paused.TransitionTo(.01f);
